@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+public sealed partial class GameCEntity : Entity, IDestroyFlag, IId, IOwnerComp, IDestroyEntity {	
+}

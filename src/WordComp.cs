@@ -1,0 +1,16 @@
+//------------------------------------------------------------------------------
+//     This code was automatically generated.
+//     
+//     Changes to this file may cause incorrect behavior and will be lost if
+//     the code is regenerated.
+//------------------------------------------------------------------------------
+
+
+using UnityEngine;
+
+[GameC]
+public class WordComp : Entitas.IComponent {
+    public string Text;
+    public string Texture;
+    public string Sound;
+}
