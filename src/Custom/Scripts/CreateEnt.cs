@@ -20,7 +20,7 @@ namespace Custom.Scripts
             return word;
         }
 
-        public static GameCEntity Char(Contexts contexts, string s)
+        public static GameCEntity Char(this Contexts contexts, string s)
         {
             var charEnt = GameProtoHolder.Instance.Clone("Char", contexts.gameC.postClone.Context);
             charEnt.ReplaceCharComp(s);
@@ -34,7 +34,7 @@ namespace Custom.Scripts
             return ent;
         }
         
-        public static InputCEntity ShuffleChars(Contexts contexts)
+        public static InputCEntity ShuffleChars(this Contexts contexts)
         {
             var ent = contexts.inputC.CreateEntity();
             ent.isShuffleCharsComp = true;
@@ -48,7 +48,7 @@ namespace Custom.Scripts
             return ent;
         }
 
-        public static InputCEntity PlaySound(Contexts contexts, SoundName key)
+        public static InputCEntity PlaySound(this Contexts contexts, SoundName key)
         {
             var ent = contexts.inputC.CreateEntity();
             ent.AddPlaySoundComp(key);

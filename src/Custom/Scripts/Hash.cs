@@ -9,5 +9,6 @@ namespace Custom.Scripts
         
         public static readonly int On = Animator.StringToHash("On");
         public static readonly int Off = Animator.StringToHash("Off");
+        public static readonly int WordDone = Animator.StringToHash("WordDone");
     }
 }

@@ -31,7 +31,7 @@ namespace Custom.Sources
     	/// </summary>
     	public static void ApplyProto(this GameCEntity ent, string protoName, bool replaceExisting = true)
 		{
-			GameEntProto.Instance.ApplyTo(protoName, ent, replaceExisting);
+			GameProtoHolder.Instance.ApplyTo(protoName, ent, replaceExisting);
 		}
 	}
 }

@@ -1,0 +1,7 @@
+namespace Custom.Sources
+{
+    public interface IEntityAction
+    {
+        void Act(GameCEntity ent);
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Custom.Sources
+{
+    public interface IInstantiate
+    {
+        GameObject Instantiate(GameCEntity ent);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Custom.Sources
+{
+    public interface IProvider<T>
+    {
+        T Get();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Custom.Sources
+{
+    public interface IReleaseView
+    {
+        void ReleaseView(GameCEntity ent);
+    }
+}

@@ -1,0 +1,8 @@
+//------------------------------------------------------------------------------
+//     This code was automatically generated.
+//     
+//     Changes to this file may cause incorrect behavior and will be lost if
+//     the code is regenerated.
+//------------------------------------------------------------------------------
+public interface IDestroyEntity : Entitas.IEntity, IDestroyFlag {
+}

@@ -1,0 +1,10 @@
+//------------------------------------------------------------------------------
+//     This code was automatically generated.
+//     
+//     Changes to this file may cause incorrect behavior and will be lost if
+//     the code is regenerated.
+//------------------------------------------------------------------------------
+public interface IDestroyFlag {
+
+    bool isDestroyFlag { get; set; }
+}

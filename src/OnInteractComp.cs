@@ -1,0 +1,14 @@
+//------------------------------------------------------------------------------
+//     This code was automatically generated.
+//     
+//     Changes to this file may cause incorrect behavior and will be lost if
+//     the code is regenerated.
+//------------------------------------------------------------------------------
+
+
+using UnityEngine;
+
+[GameC]
+public class OnInteractComp : Entitas.IComponent {
+    public System.Collections.Generic.List<Assets.Custom.Sources.Components.Collision.ICollisionBehaviour> Handlers;
+}

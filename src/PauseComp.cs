@@ -1,0 +1,14 @@
+//------------------------------------------------------------------------------
+//     This code was automatically generated.
+//     
+//     Changes to this file may cause incorrect behavior and will be lost if
+//     the code is regenerated.
+//------------------------------------------------------------------------------
+
+
+using UnityEngine;
+
+[InputC, Entitas.CodeGeneration.Attributes.Unique]
+public class PauseComp : Entitas.IComponent {
+    public bool Value;
+}

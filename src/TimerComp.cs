@@ -1,0 +1,16 @@
+//------------------------------------------------------------------------------
+//     This code was automatically generated.
+//     
+//     Changes to this file may cause incorrect behavior and will be lost if
+//     the code is regenerated.
+//------------------------------------------------------------------------------
+
+
+using UnityEngine;
+
+[GameC]
+public class TimerComp : Entitas.IComponent {
+    public float InitSeconds;
+    public float SecondsLeft;
+    public System.Action Callback;
+}
