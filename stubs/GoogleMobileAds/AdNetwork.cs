@@ -1,6 +1,6 @@
 // Stand-in for the Google Mobile Ads SDK (ad service, not rebuilt): loads fill at once unless a
 // test says there is no fill; a shown ad is printed as a viewer would see it.
-// AdNetwork is the stand-in's own switchboard for tests: the fill switch, show/request counters,
+// AdNetwork is the stand-in's own switchboard for tests: the fill switch, show counters,
 // and Reset for a fresh scene (RewardBasedVideoAd.Instance is process-wide, and each new game
 // scene subscribes its handlers to it again).
 namespace GoogleMobileAds.Api
@@ -12,9 +12,7 @@ namespace GoogleMobileAds.Api
         /// </summary>
         public static bool HasFill = true;
 
-        public static int InterstitialRequests;
         public static int InterstitialShows;
-        public static int RewardedRequests;
         public static int RewardedShows;
 
         /// <summary>
@@ -24,9 +22,7 @@ namespace GoogleMobileAds.Api
         public static void Reset()
         {
             HasFill = true;
-            InterstitialRequests = 0;
             InterstitialShows = 0;
-            RewardedRequests = 0;
             RewardedShows = 0;
             RewardBasedVideoAd.ResetInstance();
         }
