@@ -4,23 +4,14 @@ namespace UnityEngine
 {
     public static class Screen
     {
-        private static int _width = 1080;
-        private static int _height = 1920;
-
         public static int width
         {
-            get { return _width; }
+            get { return 1080; }
         }
 
         public static int height
         {
-            get { return _height; }
-        }
-
-        public static void SetResolution(int width, int height, bool fullscreen)
-        {
-            _width = width;
-            _height = height;
+            get { return 1920; }
         }
     }
 }

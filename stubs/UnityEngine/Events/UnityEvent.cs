@@ -19,16 +19,6 @@ namespace UnityEngine.Events
             _listeners.Add(call);
         }
 
-        public void RemoveListener(UnityAction call)
-        {
-            _listeners.Remove(call);
-        }
-
-        public void RemoveAllListeners()
-        {
-            _listeners.Clear();
-        }
-
         /// <summary>Calls the listeners present when it starts, in the order added.</summary>
         public void Invoke()
         {
