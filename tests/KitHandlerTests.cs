@@ -115,10 +115,11 @@ namespace Tests
             Set(spawn, "_actions", ObjActions(new GameObjActionPlayOnceSound { ProviderAudioClip = clip }));
             var ent = Game.CreateEntity();
             ent.AddPositionComp(new Vector3(7, 8, 0));
+            var chars = ViewParentsHolder.Instance.GetParent(ViewParents.Chars);
+            chars.position = new Vector3(100, 0, 0);
 
             Assert.Contains("[sound] pop", Printed(() => spawn.Act(ent)));
 
-            var chars = ViewParentsHolder.Instance.GetParent(ViewParents.Chars);
             var spawned = chars.GetChild(chars.childCount - 1);
             Assert.Equal(new Vector3(7, 8, 0), spawned.position);
             Assert.Equal(1, spawned.GetComponent<AudioSource>().pitch);

@@ -21,13 +21,14 @@ namespace Tests
             bodied.AddVelocityComp(new Vector3(2, 3, 0));
 
             Engine.Frame(0.01f);
-            Assert.Equal(new Vector3(3, 0, 0), ent.positionComp.Value);
+            var moved = new Vector3(1, 1, 0) + new Vector3(20, -10, 0) * Tick;
+            Assert.Equal(moved, ent.positionComp.Value);
             Assert.Equal(new Vector2(2, 3), body.velocity);
             Assert.Equal(Vector3.zero, bodied.positionComp.Value);
             Assert.False(ent.hasVelocityComp || bodied.hasVelocityComp);
 
             Engine.Frame(0.01f);
-            Assert.Equal(new Vector3(3, 0, 0), ent.positionComp.Value);
+            Assert.Equal(moved, ent.positionComp.Value);
         }
 
         [Fact]
