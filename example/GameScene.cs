@@ -171,7 +171,7 @@ namespace Example
         /// <summary>
         /// Sets a serialized field, as the scene's data would.
         /// </summary>
-        private static void Set(object target, string field, object value)
+        public static T Set<T>(T target, string field, object value)
         {
             for (var type = target.GetType(); type != null; type = type.BaseType)
             {
@@ -179,7 +179,7 @@ namespace Example
                 if (info != null)
                 {
                     info.SetValue(target, value);
-                    return;
+                    return target;
                 }
             }
             throw new MissingFieldException(target.GetType().Name, field);

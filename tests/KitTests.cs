@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using Custom.Scripts;
 using Custom.Sources;
 using Entitas;
+using Example;
 
 namespace Tests
 {
@@ -17,19 +17,7 @@ namespace Tests
 
         protected float Tick => Game.tickComp.SecondsPerTick;
 
-        protected static T Set<T>(T target, string field, object value)
-        {
-            for (var type = target.GetType(); type != null; type = type.BaseType)
-            {
-                var info = type.GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (info != null)
-                {
-                    info.SetValue(target, value);
-                    return target;
-                }
-            }
-            throw new MissingFieldException(target.GetType().Name, field);
-        }
+        protected static T Set<T>(T target, string field, object value) => GameScene.Set(target, field, value);
 
         protected static void Proto(string name, params IComponent[] components) =>
             GameProtoHolder.Instance.Prototypes[name] = new GameEntProto { Components = new List<IComponent>(components) };
