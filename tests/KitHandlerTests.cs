@@ -36,6 +36,10 @@ namespace Tests
             var other = Game.CreateEntity();
             other.AddOnCollisionComp(Handlers(new ActOnSelf { _entityAction = Log("other's handler") }));
             var plain = Game.CreateEntity();
+            var gone = Game.CreateEntity();
+            var goneId = gone.id.Value;
+            gone.Destroy();
+            Contexts.inputC.CreateEntity().AddCollisionComp(goneId, self.id.Value);
             Contexts.inputC.CreateEntity().AddCollisionComp(self.id.Value, other.id.Value);
             Contexts.inputC.CreateEntity().AddCollisionComp(plain.id.Value, self.id.Value);
 

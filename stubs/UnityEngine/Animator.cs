@@ -28,6 +28,10 @@ namespace UnityEngine
         {
         }
 
+        public void Update(float deltaTime)
+        {
+        }
+
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             return new AnimatorStateInfo();

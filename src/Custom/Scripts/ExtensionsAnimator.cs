@@ -8,13 +8,14 @@ namespace Custom.Scripts
     {
         public static float GetDuration(this AnimatorStateInfo animInfo, float normalizedTime = 1f)
         {
-            var duration = normalizedTime * animInfo.length * animInfo.speed;
+            var duration = normalizedTime * animInfo.length / animInfo.speed;
             return duration;
         }
 
         public static IEnumerator PlayAnim(this Animator anim, int hash, Action before = null, Action after = null)
         {
             anim.Play(hash);
+            anim.Update(0f);
             var animInfo = anim.GetCurrentAnimatorStateInfo(0);
             var delaySec = animInfo.GetDuration();
 

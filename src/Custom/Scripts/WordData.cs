@@ -70,7 +70,7 @@ namespace Custom.Scripts
                 Word word = new Word(
                     record.Text,
                     record.Graphics,
-                    string.Empty
+                    record.Sound
                 );
                 group.Words.Add(word);
             }

@@ -51,8 +51,9 @@ namespace Custom.Sources
             // Starts the animation halfway through. The delay below covers the rest, for example
             // 0.5 × 2 s clip = 1 s.
             charAnim.Play(Hash.CharOn, 0, skipPart);
+            charAnim.Update(0f);
             AnimatorStateInfo charAnimState = charAnim.GetCurrentAnimatorStateInfo(0);
-            float delay = skipPart * charAnimState.length * charAnimState.speed * charAnimState.speedMultiplier;
+            float delay = skipPart * charAnimState.length / (charAnimState.speed * charAnimState.speedMultiplier);
 
             GameController.Instance.StartCoroutine(CoroutineHelpers.DelayAction(delay, () =>
             {

@@ -54,13 +54,13 @@ namespace Custom.Sources
             for (var i = 0; i < entities.Count; i++)
             {
                 InputCEntity collisionEvent = entities[i];
-                // Both ids are expected to resolve; an entity destroyed before this runs gives
-                // null here.
+                // An entity destroyed before this runs gives null here; an event whose Self is
+                // gone is skipped.
                 GameCEntity selfEvent = _contexts.gameC.GetEntityWithId(collisionEvent.collisionComp.Self);
                 GameCEntity otherEvent = _contexts.gameC.GetEntityWithId(collisionEvent.collisionComp.Other);
 
                 // Entities without collision handlers ignore the event.
-                if (!selfEvent.hasOnCollisionComp) continue;
+                if (selfEvent == null || !selfEvent.hasOnCollisionComp) continue;
 
                 List<ICollisionBehaviour> handlers = selfEvent.onCollisionComp.Handlers;
 

@@ -72,8 +72,9 @@ namespace Custom.Sources
             // Starts the animation halfway through. For example, a 1 s clip at speed 1 leaves a
             // 0.5 s delay.
             charAnim.Play(Hash.CharOff, 0, skipPart);
+            charAnim.Update(0f);
             AnimatorStateInfo charAnimState = charAnim.GetCurrentAnimatorStateInfo(0);
-            float delay = skipPart * charAnimState.length * charAnimState.speed * charAnimState.speedMultiplier;
+            float delay = skipPart * charAnimState.length / (charAnimState.speed * charAnimState.speedMultiplier);
 
             GameController.Instance.StartCoroutine(CoroutineHelpers.DelayAction(delay, () =>
             {
