@@ -27,7 +27,7 @@ namespace Custom.Scripts
 		{
 			get
 			{
-				return this._texture;
+				return _texture;
 			}
 		}
 
@@ -35,7 +35,7 @@ namespace Custom.Scripts
 		{
 			get
 			{
-				return this._sound;
+				return _sound;
 			}
 		}
 
@@ -43,7 +43,7 @@ namespace Custom.Scripts
 		{
 			get
 			{
-				return this._string;
+				return _string;
 			}
 		}
 	}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Entitas;
 using UnityEngine;
 
 namespace Custom.Scripts
@@ -24,53 +23,50 @@ namespace Custom.Scripts
 		{
 			get
 			{
-				if (WordGroupsFinished._instance != null)
+				if (_instance != null)
 				{
-					return WordGroupsFinished._instance;
+					return _instance;
 				}
-				WordGroupsFinished._instance = WordGroupsFinished.FindObjectOfType<WordGroupsFinished>();
+				_instance = FindObjectOfType<WordGroupsFinished>();
 				UnityEngine.Debug.Log("FindObjectOfType<WordGroupsFinished>(  )");
-				return WordGroupsFinished._instance;
+				return _instance;
 			}
 		}
 
 		public bool IsFinished(Guid guid)
 		{
-			return this._finishedGroups.Contains(guid);
+			return _finishedGroups.Contains(guid);
 		}
 
 		public void Finish(Guid guid)
 		{
-			this._finishedGroups.Add(guid);
+			_finishedGroups.Add(guid);
 		}
 
 		private void Awake()
 		{
-			WordGroupsFinished._instance = this;
-			this.LoadFinished();
+			_instance = this;
+			LoadFinished();
 			// Each entity added to the WordGroupCompleted group marks its group finished;
 			// re-adding a finished group does nothing, since a set is used.
-			Contexts.sharedInstance.inputC.GetGroup(InputCMatcher.WordGroupCompleted).OnEntityAdded += delegate(IGroup<InputCEntity> group, InputCEntity entity, int index, IComponent component)
+			Contexts.sharedInstance.inputC.GetGroup(InputCMatcher.WordGroupCompleted).OnEntityAdded += (group, entity, index, component) =>
 			{
-				this.Finish(entity.wordGroupCompleted.Guid);
+				Finish(entity.wordGroupCompleted.Guid);
 			};
 		}
 
 		private void LoadFinished()
 		{
-			if (!PlayerPrefs.HasKey(this._finishedKey))
+			if (!PlayerPrefs.HasKey(_finishedKey))
 			{
 				return;
 			}
-			string saved = PlayerPrefs.GetString("FinishedLevels");
+			string saved = PlayerPrefs.GetString(_finishedKey);
 			if (string.IsNullOrEmpty(saved))
 			{
 				return;
 			}
-			string[] parts = saved.Split(new char[]
-			{
-				':'
-			});
+			string[] parts = saved.Split(':');
 			for (int i = 0; i < parts.Length; i++)
 			{
 				Guid guid;
@@ -80,32 +76,32 @@ namespace Custom.Scripts
 				}
 				else
 				{
-					this._finishedGroups.Add(guid);
+					_finishedGroups.Add(guid);
 				}
 			}
 			// Baseline count compared on quit to skip rewriting unchanged data.
-			this._initCount = this._finishedGroups.Count;
+			_initCount = _finishedGroups.Count;
 		}
 
 		private void OnApplicationQuit()
 		{
-			if (this._initCount == this._finishedGroups.Count)
+			if (_initCount == _finishedGroups.Count)
 			{
 				return;
 			}
 			// Example: two Guids are written as "guidA:guidB", with no trailing separator.
 			StringBuilder stringBuilder = new StringBuilder();
 			int index = 0;
-			foreach (Guid guid in this._finishedGroups)
+			foreach (Guid guid in _finishedGroups)
 			{
 				stringBuilder.Append(guid);
-				if (index != this._finishedGroups.Count - 1)
+				if (index != _finishedGroups.Count - 1)
 				{
 					stringBuilder.Append(":");
 				}
 				index++;
 			}
-			PlayerPrefs.SetString(this._finishedKey, stringBuilder.ToString());
+			PlayerPrefs.SetString(_finishedKey, stringBuilder.ToString());
 		}
 	}
 }
