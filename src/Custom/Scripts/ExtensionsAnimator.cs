@@ -8,8 +8,7 @@ namespace Custom.Scripts
     {
         public static float GetDuration(this AnimatorStateInfo animInfo, float normalizedTime = 1f)
         {
-            var duration = normalizedTime * animInfo.length / animInfo.speed;
-            return duration;
+            return normalizedTime * animInfo.length / animInfo.speed;
         }
 
         public static IEnumerator PlayAnim(this Animator anim, int hash, Action before = null, Action after = null)

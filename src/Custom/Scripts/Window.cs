@@ -56,10 +56,6 @@ namespace Custom.Scripts
 
         private class WindowsManager
         {
-            public WindowsManager()
-            {
-            }
-
             public Window TopWindow
             {
                 get

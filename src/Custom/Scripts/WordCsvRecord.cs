@@ -5,10 +5,6 @@ namespace Custom.Scripts
     /// </summary>
     public class WordCsvRecord
     {
-        public WordCsvRecord()
-        {
-        }
-
         public string Group { get; set; }
         public string Text { get; set; }
         public string Sound { get; set; }

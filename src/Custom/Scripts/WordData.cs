@@ -21,7 +21,7 @@ namespace Custom.Scripts
             StringReader reader = new StringReader(_csv.text);
             CsvReader csvReader = new CsvReader(reader);
 
-            List<WordCsvRecord> wordCsvRecords = (csvReader).GetRecords<WordCsvRecord>().ToList();
+            List<WordCsvRecord> wordCsvRecords = csvReader.GetRecords<WordCsvRecord>().ToList();
 
             // fill self
             List<WordGroup> groups = WordGroups.Instance.WordGroups_;

@@ -43,7 +43,7 @@ namespace Custom.Sources
             var sizeRect = max - min;
             // The spacing gives each letter an equal share of the area. For example, a 4×4 rect
             // with 4 letters gives radius 2, which then becomes 1.8.
-            var radius = (float)System.Math.Sqrt((sizeRect.x * sizeRect.y / charEnts.Length));
+            var radius = (float)System.Math.Sqrt(sizeRect.x * sizeRect.y / charEnts.Length);
             radius *= 0.9f;
 
             var charsPos = new List<Vector2>(charEnts.Length);
